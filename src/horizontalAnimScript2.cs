@@ -21,7 +21,7 @@ public class horizontalAnimScript2 : MonoBehaviour {
 
 	}
 
-	void OnDisble () {
+	void OnDisable () {
 		init ();
 
 	}

@@ -21,7 +21,7 @@ public class verticalAnimScript2 : MonoBehaviour {
 
 	}
 
-	void OnDisble()
+	void OnDisable()
 	{
 		init ();
 	}

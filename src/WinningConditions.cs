@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class WinningConditions : MonoBehaviour
+{
+	public static bool Maxlevelplayed;
+}

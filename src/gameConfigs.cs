@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class gameConfigs : MonoBehaviour
+{
+	// PlayerPrefs key that marks ads as removed.
+	public static string NoAdsDone = "NoAdsDone";
+}
