@@ -239,7 +239,6 @@ namespace UnityEngine
 	{
 		static readonly System.Random random = new System.Random ();
 		public static int Range (int min, int max) { return random.Next (min, max); }
-		public static float Range (float min, float max) { return min + (float)random.NextDouble () * (max - min); }
 	}
 
 	public static class Debug
@@ -278,11 +277,11 @@ namespace UnityEngine
 		}
 
 		public static void SetString (string key, string value) { prefs [key] = value; }
-		public static string GetString (string key) { return Get (key, ""); }
+		public static string GetString (string key, string defaultValue = "") { return Get (key, defaultValue); }
 		public static void SetInt (string key, int value) { prefs [key] = value; }
 		public static int GetInt (string key, int defaultValue) { return Get (key, defaultValue); }
 		public static void SetFloat (string key, float value) { prefs [key] = value; }
-		public static float GetFloat (string key) { return Get (key, 0f); }
+		public static float GetFloat (string key, float defaultValue = 0) { return Get (key, defaultValue); }
 	}
 
 	public static class Application

@@ -24,7 +24,7 @@ public class ParseTests
 	public void FriendsProgressLeavesOutThoseOnThePlayersLevel ()
 	{
 		string level = StoreManager.levelsUnlockedStr;
-		SignUp ("me1", level, 5);
+		SignUp ("me1", level, 6);
 		SignUp ("f1", level, 3);
 		SignUp ("f2", level, 5);
 		SignUp ("f3", level, 7);
