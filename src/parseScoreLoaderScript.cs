@@ -79,7 +79,10 @@ public class parseScoreLoaderScript : MonoBehaviour
 			var query=ParseUser.Query.WhereContainedIn ("FBUserID",AppFriendsIDAry).WhereExists(StoreManager.levelsUnlockedStr);
 			query.FindAsync().ContinueWith(t =>
 			                               {
-					  addingAppPlayers(t.Result);
+					  if (t.IsFaulted)
+						  Debug.Log (t.Exception);
+					  else
+						  addingAppPlayers(t.Result);
 				});
 		}
     }
@@ -92,7 +95,8 @@ public class parseScoreLoaderScript : MonoBehaviour
 	/// </summary>
 	static void addingAppPlayers(IEnumerable<ParseUser> friends)
 	{
-		currentPlayingFriends = new List<AppFriends> ();
+		// Filled on the query's thread, the list is handed over only once complete.
+		List<AppFriends> playingFriends = new List<AppFriends> ();
 		
 		AppFriends AppFrnd;
 		foreach (ParseUser obj in friends) {
@@ -104,14 +108,15 @@ public class parseScoreLoaderScript : MonoBehaviour
 				AppFrnd = new AppFriends ();
 				AppFrnd.CurrentLevel = level;
 				AppFrnd.FBUserID = userId;
-				currentPlayingFriends.Add (AppFrnd);
+				playingFriends.Add (AppFrnd);
 			}
 		}
 		int CurrentPlayingLevel = PlayerCurrentLevel;
 		AppFrnd = new AppFriends ();
 		AppFrnd.CurrentLevel = CurrentPlayingLevel;
 		AppFrnd.FBUserID = FB.UserId;
-		currentPlayingFriends.Add (AppFrnd);
+		playingFriends.Add (AppFrnd);
+		currentPlayingFriends = playingFriends;
 	}
     public void showLoadFrnds()
     {
@@ -154,7 +159,10 @@ public class parseScoreLoaderScript : MonoBehaviour
 		query.FindAsync().ContinueWith(t =>
 		{
 		
-			  results = t.Result;
+			  // A failed query is logged and shows an empty slider, so the loading text still goes.
+			  if (t.IsFaulted)
+				  Debug.Log (t.Exception);
+			  results = t.IsFaulted ? new ParseUser[0] : t.Result;
 			  noOfItems = 0;
 			  foreach (ParseObject obj in results)
 			  {		

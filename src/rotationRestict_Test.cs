@@ -10,7 +10,7 @@ public class rotationRestict_Test : MonoBehaviour
     // Use this for initialization
     void Start ()
 	{
-        initRotY = transform.eulerAngles.y;
+        initRotY = -transform.eulerAngles.y;
         rotationY=initRotY;
         rightLimt = initRotY + 100;
         leftLimt = initRotY - 100;
@@ -25,8 +25,8 @@ public class rotationRestict_Test : MonoBehaviour
         else if (Input.GetKey(KeyCode.LeftArrow))
                 rotationY--;
 
-        // This keeps rotationY within 100 degrees of the start angle. The negated value is written
-        // to the local Y angle.
+        // This keeps rotationY within 100 degrees of the start angle. rotationY holds the negated
+        // angle, so the negated value written to the local Y angle starts where the object stood.
         rotationY=Mathf.Clamp(rotationY,leftLimt,rightLimt);
         transform.localEulerAngles=new Vector3(transform.localEulerAngles.x,-rotationY,transform.localEulerAngles.z);
     }

@@ -10,6 +10,8 @@ namespace Parse
 	public class ParseObject
 	{
 		internal static readonly List<ParseObject> rows = new List<ParseObject> ();
+		// Set by a test's own call: queries then fail as they do with no network.
+		public static bool offline;
 		internal readonly string className;
 		readonly Dictionary<string, object> fields = new Dictionary<string, object> ();
 
@@ -76,6 +78,8 @@ namespace Parse
 		public Task<IEnumerable<T>> FindAsync ()
 		{
 			return Task.Run (() => {
+				if (ParseObject.offline)
+					throw new InvalidOperationException ("the network is unreachable");
 				lock (ParseObject.rows)
 					return filter (ParseObject.rows.OfType<T> ().Where (o => o.className == className)).ToList ().AsEnumerable ();
 			});

@@ -71,6 +71,18 @@ public class ParseTests
 		loader.getAllScoresFromParse (12);
 		Assert.Null (GameObject.Find ("Bob 500"));
 		Assert.False (loading.activeSelf);
+
+		FB.IsLoggedIn = true;
+		ParseObject.offline = true;
+		loader.LoadProgress.SetActive (true);
+		loader.getAllScoresFromParse (12);
+		try {
+			PlayUntil (() => !loader.LoadProgress.activeSelf);
+		} finally {
+			ParseObject.offline = false;
+		}
+		FB.IsLoggedIn = false;
+		Assert.False (loading.activeSelf);
 	}
 
 	[Fact]

@@ -37,17 +37,19 @@ public class ScriptTests
 		GameObject go = new GameObject ("RotationRestrict");
 		go.transform.eulerAngles = new Vector3 (0, 30, 0);
 		go.AddComponent<rotationRestict_Test> ();
+		Host.Play (1 / 60f);
+		Assert.Equal (30, go.transform.localEulerAngles.y, 3);
 		Host.KeysDown.Add (KeyCode.RightArrow);
 		Host.Play (1 / 60f);
-		Assert.Equal (360 - 31, go.transform.localEulerAngles.y, 3);
+		Assert.Equal (29, go.transform.localEulerAngles.y, 3);
 		Host.Play (200 / 60f);
-		Assert.Equal (360 - 130, go.transform.localEulerAngles.y, 3);
+		Assert.Equal (360 - 70, go.transform.localEulerAngles.y, 3);
 
 		Host.KeysDown.Clear ();
 		Host.KeysDown.Add (KeyCode.LeftArrow);
 		Host.Play (300 / 60f);
 		Host.KeysDown.Clear ();
-		Assert.Equal (70, go.transform.localEulerAngles.y, 3);
+		Assert.Equal (130, go.transform.localEulerAngles.y, 3);
 	}
 
 	[Fact]
