@@ -38,7 +38,7 @@ public class horizontalAnimScript2 : MonoBehaviour {
 	IEnumerator  animate(){
 
 	
-		timeToMOve = 0.29999998f;
+		timeToMOve = 0.3f;
 
 
 		yield return new WaitForSeconds(0.1f);
