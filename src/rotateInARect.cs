@@ -36,8 +36,7 @@ public class rotateInARect : MonoBehaviour
 			else
 				Targ = 0;
 			float nextDistance= Vector3.Distance(transform.localPosition,poses[Targ].localPosition);
-			timeToTake = 1;
-				timeToTake = nextDistance/timeToTake * speedMultiplyer;
+			timeToTake = nextDistance * speedMultiplyer;
             Moveit();
 		}
 	
