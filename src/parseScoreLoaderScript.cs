@@ -111,9 +111,8 @@ public class parseScoreLoaderScript : MonoBehaviour
 				playingFriends.Add (AppFrnd);
 			}
 		}
-		int CurrentPlayingLevel = PlayerCurrentLevel;
 		AppFrnd = new AppFriends ();
-		AppFrnd.CurrentLevel = CurrentPlayingLevel;
+		AppFrnd.CurrentLevel = PlayerCurrentLevel;
 		AppFrnd.FBUserID = FB.UserId;
 		playingFriends.Add (AppFrnd);
 		currentPlayingFriends = playingFriends;
@@ -139,7 +138,7 @@ public class parseScoreLoaderScript : MonoBehaviour
 			return;
 		
 		SliderControlHorizontal.IsForcedHide = false;
-		LevelNo= (missionNo);
+		LevelNo= missionNo;
 
 
 		ParseQuery<ParseUser> query;
