@@ -15,8 +15,7 @@ public class randomFBPopup : MonoBehaviour
 		}
 		// The stored value defaults to 1, so prompts only appear when it is even. Because
 		// RandomPopup is static, they show at most once while the app runs.
-		int temp=PlayerPrefs.GetInt("fbloginandinvite",1);
-		if(temp%2==0 && !RandomPopup)
+		if(PlayerPrefs.GetInt("fbloginandinvite",1)%2==0 && !RandomPopup)
 		{
 			if(FB.IsLoggedIn == false  && !WinningConditions.Maxlevelplayed && !TargetBoard.obj.powerupUnlock)
 			{
